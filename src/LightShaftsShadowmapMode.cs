@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Dynamic is listed first, so it is the default value.
+/// </summary>
+public enum LightShaftsShadowmapMode {Dynamic, Static}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class cameraposition : MonoBehaviour 
+{
+	float SW = Screen.width;
+	float SH = Screen.height;
+
+	public GameObject sceneCam;
+
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+
+	void OnGUI () 
+	{
+		if(GUI.Button(new Rect(SW*10, SH*30, SW*200, SH*20), "Next"))
+		{
+		
+		}
+	}
+
+}
