@@ -17,7 +17,7 @@ public class semijoint : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		if(checksemi=false)
+		if(checksemi==false)
 		{
 			
 		GUI.Box(new Rect(SW*0.3f,SH*0.1f,SW*0.4f,SH*0.4f),"Game Over");
