@@ -123,7 +123,7 @@ namespace UnityEngine
 		static void SendAll(string message)
 		{
 			foreach (MonoBehaviour m in Scripts(2))
-				if (m.gameObject.activeInHierarchy && m.enabled && !m.gameObject.destroyed)
+				if (m.gameObject.activeInHierarchy && m.enabled)
 					Send(m, message);
 		}
 
