@@ -16,7 +16,7 @@ public class CarUserControl : MonoBehaviour
 	
 	private bool wheelBeingHeld;
 	public Rect wheelPosition;
-	float wheelSize = Screen.width * 0.3f;
+	float wheelSize;
 	
 	private Vector2 wheelCenter;
 	public Vector2 deltaPivot = Vector2.zero;
@@ -30,10 +30,10 @@ public class CarUserControl : MonoBehaviour
 	private Texture2D ActiveBrakeTexture;
 	public bool BrakePressed;
 
-	float BrakeX = Screen.width * 0.75f;
-	float BrakeY = Screen.height * 0.79f;
-	float BrakeWidth = Screen.width * 0.1f;
-	float BrakeHeight = Screen.height * 0.2f;	
+	float BrakeX;
+	float BrakeY;
+	float BrakeWidth;
+	float BrakeHeight;	
 	Rect BrakeRect; 
 
 	public Texture2D AcceleratorTextureReleased;
@@ -41,10 +41,10 @@ public class CarUserControl : MonoBehaviour
 	private Texture2D ActiveAcceleratorTexture;
 	public bool AcceleratorPressed;
 	
-	float AcceleratorX = Screen.width * 0.89f;
-	float AcceleratorY = Screen.height * 0.69f;
-	float AcceleratorWidth = Screen.width * 0.1f;
-	float AcceleratorHeight = Screen.height * 0.30f;
+	float AcceleratorX;
+	float AcceleratorY;
+	float AcceleratorWidth;
+	float AcceleratorHeight;
 	Rect AcceleratorRect; 
 
 
@@ -56,10 +56,10 @@ public class CarUserControl : MonoBehaviour
 	public bool neutraldrive = true;
 	public bool reversedrive = true;
 
-	float TransmissionX = Screen.width * 0.90f;
-	float TransmissionY = Screen.height * 0.425f;
-	float TransmissionWidth = Screen.width * 0.08f;
-	float TransmissionHeight = Screen.height * 0.225f;
+	float TransmissionX;
+	float TransmissionY;
+	float TransmissionWidth;
+	float TransmissionHeight;
 	Rect TransmissionRect;
 	public static string current_level_name;
 
@@ -72,6 +72,19 @@ public class CarUserControl : MonoBehaviour
 
     private void Start()
     {
+		wheelSize = Screen.width * 0.3f;
+		BrakeX = Screen.width * 0.75f;
+		BrakeY = Screen.height * 0.79f;
+		BrakeWidth = Screen.width * 0.1f;
+		BrakeHeight = Screen.height * 0.2f;
+		AcceleratorX = Screen.width * 0.89f;
+		AcceleratorY = Screen.height * 0.69f;
+		AcceleratorWidth = Screen.width * 0.1f;
+		AcceleratorHeight = Screen.height * 0.30f;
+		TransmissionX = Screen.width * 0.90f;
+		TransmissionY = Screen.height * 0.425f;
+		TransmissionWidth = Screen.width * 0.08f;
+		TransmissionHeight = Screen.height * 0.225f;
 		h = 0;
 		v = 0;
 		carGUI = Resources.Load ("CarGUI") as GUISkin;
@@ -204,7 +217,6 @@ public class CarUserControl : MonoBehaviour
 				if (Mathf.Abs(deltaAngle) > Mathf.Abs(wheelAngle))
 				{
 					wheelAngle = 0.0f;
-					return;
 				}
 				else
 				{
@@ -229,8 +241,11 @@ public class CarUserControl : MonoBehaviour
 			
 			if (TransmissionRect.Contains(Input.GetTouch(tch).position + new Vector2(0,0)))
 			{
+				if(Input.GetTouch(tch).phase == TouchPhase.Began)
+				{
 					GetComponent<AudioSource>().clip = transmission_switich_sound;
 					GetComponent<AudioSource>().Play();
+				}
 				print("Clicked On Transmission");
 				if(Input.GetTouch(tch).phase == TouchPhase.Ended)
 				{
@@ -342,7 +357,7 @@ public class CarUserControl : MonoBehaviour
 
 			}
              
-			else  
+			else if (!BrakePressed)
 			{
                 
                  light1.intensity = 0;

@@ -123,13 +123,6 @@ public class LevelManager : MonoBehaviour
         _45 = GameObject.FindGameObjectWithTag("45");
         _60 = GameObject.FindGameObjectWithTag("60");
         _75 = GameObject.FindGameObjectWithTag("75");
-        // Matches what Update draws for Leveler == 1. Without it, every page would show for the
-        // first frame.
-        _15.SetActive(true);
-        _30.SetActive(false);
-        _45.SetActive(false);
-        _60.SetActive(false);
-        _75.SetActive(false);
 
         _15L = true;
         _30L = false;
@@ -223,6 +216,13 @@ public class LevelManager : MonoBehaviour
         Level73 = GameObject.Find("73").GetComponent<Button>();
         Level74 = GameObject.Find("74").GetComponent<Button>();
         Level75 = GameObject.Find("75").GetComponent<Button>();
+        // Matches what Update draws for Leveler == 1. Without it, every page would show for the
+        // first frame. It comes after the lookups above, which skip the buttons on hidden pages.
+        _15.SetActive(true);
+        _30.SetActive(false);
+        _45.SetActive(false);
+        _60.SetActive(false);
+        _75.SetActive(false);
 
 
     }

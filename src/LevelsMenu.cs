@@ -4,8 +4,8 @@ public class LevelsMenu : MonoBehaviour
 {
 	public  GUISkin menuSkin;
 	private Vector3 scale;
-	private	float sw = Screen.width;
-	private	float sh = Screen.height;
+	private	float sw;
+	private	float sh;
 	private int mode = 1;
 	private float originalWidth = 640f;  // Design original width for your GUI
     private float originalHeight = 1136f;
@@ -17,6 +17,8 @@ public class LevelsMenu : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		sw = Screen.width;
+		sh = Screen.height;
 		loadingLevel = false;
 	}
 	

@@ -5,8 +5,8 @@ public class Menu: MonoBehaviour
 {
 	public float MOVEMENT_TIME;
 	public float MOVEMENT_DISTANCE;
-	float sw = Screen.width;
-	float sh = Screen.height;
+	float sw;
+	float sh;
 	public GUISkin menu;
 	private bool ChangeVehileDisable;
 	public static int points=10000;
@@ -16,6 +16,8 @@ public class Menu: MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{	
+		sw = Screen.width;
+		sh = Screen.height;
 		t1purchased=true;
 		Time.timeScale=1;
 		ChangeVehileDisable=false;	
@@ -77,6 +79,8 @@ hp=3;
 			currentTime += Time.deltaTime;
 			yield return null;
 		}
+		transform.position = targetPosition;
+		ChangeVehileDisable=false;
 		
 		
 		

@@ -40,7 +40,7 @@ private int count;
 			{StartAppWrapper.showAd();
 				StartAppWrapper.loadAd();
 			}
-			butn.gameObject.SetActive (false);
+			butn.gameObject.SetActive (!isQuit);
 		}
 		
 		if (isQuit) {

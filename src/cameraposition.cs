@@ -2,14 +2,16 @@ using UnityEngine;
 
 public class cameraposition : MonoBehaviour 
 {
-	float SW = Screen.width;
-	float SH = Screen.height;
+	float SW;
+	float SH;
 
 	public GameObject sceneCam;
 
 	// Use this for initialization
 	void Start () 
 	{
+		SW = Screen.width;
+		SH = Screen.height;
 	
 	}
 	

@@ -13,14 +13,16 @@ public class childmakerb : MonoBehaviour
 	public Transform TargetVehicle;
 	public GUISkin myskin;
 	
-	float SW = Screen.width;
-	float SH = Screen.width;
+	float SW;
+	float SH;
 	public static bool semiconfm;
 	float requiredDistacne;
 	bool showJointBtn;
 	
 	void Start () 
 	{
+		SW = Screen.width;
+		SH = Screen.width;
 		GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ;
 		showJointBtn = false;
 		requiredDistacne = 0.5f;

@@ -6,8 +6,8 @@ public class gamelevelthirty : MonoBehaviour
 	public timer mytime;
 	public static bool gameover=false;
 	public GUISkin myskin;
-	float SW = Screen.width;
-	float SH = Screen.width;
+	float SW;
+	float SH;
 
 	public AudioClip crashsound;
 	public AudioClip levelcleared;
@@ -16,6 +16,8 @@ public class gamelevelthirty : MonoBehaviour
 	
 	void Start () 
 	{
+		SW = Screen.width;
+		SH = Screen.width;
 		counter=0;
 		Time.timeScale=1;
 		gameover=false;

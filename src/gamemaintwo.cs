@@ -6,8 +6,8 @@ public class gamemaintwo : MonoBehaviour
 	public timer mytime;
 	public static bool gameover=false;
 	public GUISkin myskin;
-	float SW = Screen.width;
-	float SH = Screen.width;
+	float SW;
+	float SH;
 	
 	public AudioClip crashsound;
 	public AudioClip levelcleared;
@@ -20,6 +20,8 @@ public class gamemaintwo : MonoBehaviour
 	public bool alonetruck;
 	void Start () 
 	{
+		SW = Screen.width;
+		SH = Screen.width;
 		counter=0;
 		Time.timeScale=1;
 		gameover=false;
@@ -110,7 +112,6 @@ public class gamemaintwo : MonoBehaviour
 		{
 
 
-		PlayerPrefs.SetInt(Application.loadedLevelName, 1);
 
 			
 			alonetruck=true;

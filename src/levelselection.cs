@@ -10,15 +10,17 @@ public class levelselection : MonoBehaviour
 
 	public AudioClip buttonclik;
 
-	private float sw = Screen.width;
+	private float sw;
 
-	private float sh = Screen.height;
+	private float sh;
 
 	//for menu screen
 	public int counter;
 
 	private void Start()
 	{
+		sw = Screen.width;
+		sh = Screen.height;
 		counter = 1;
 	}
 

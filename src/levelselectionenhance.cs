@@ -3,8 +3,8 @@ using UnityEngine;
 public class levelselectionenhance : MonoBehaviour {
 
 public GUISkin mySkin;
-	private float sw = Screen.width;
-	private float sh = Screen.height;
+	private float sw;
+	private float sh;
 	public Texture locker;
 	public Texture levelback;
 	public AudioClip buttonclik;
@@ -12,6 +12,8 @@ public GUISkin mySkin;
 	public int counter;
 	// Use this for initialization
 	void Start () {
+		sw = Screen.width;
+		sh = Screen.height;
 		counter=1;
 		
 	}

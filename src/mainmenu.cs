@@ -7,14 +7,16 @@ public class mainmenu : MonoBehaviour
 	public Texture MainBackgroung;
 	public static bool shouldAdd;
 	public GUISkin mySkin;
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
 	private int count;
 	public static bool isQuit = false;
 
 	// Use this for initialization
 	void Start ()
 	{
+		SW = Screen.width;
+		SH = Screen.height;
 		Time.timeScale = 1;
 		count = 0;
 		if (PlayerPrefs.GetString ("MusicOn") == "False") {

@@ -2,11 +2,13 @@ using UnityEngine;
 
 public class menuback : MonoBehaviour {
 	public Texture loadinbar;
-	private float sw = Screen.width;
-	private float sh = Screen.height;
+	private float sw;
+	private float sh;
 	public static bool loadbar;
 	// Use this for initialization
 	void Start () {
+		sw = Screen.width;
+		sh = Screen.height;
 		
 		loadbar=false;
 		

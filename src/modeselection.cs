@@ -4,12 +4,14 @@ public class modeselection : MonoBehaviour {
 	public Texture MainBackgroung;
 	public GUISkin mySkin;
 	public GUIStyle style;
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
 	public Texture elocker;
 
 	// Use this for initialization
 	void Start () {
+		SW = Screen.width;
+		SH = Screen.height;
 	
 		style.normal.textColor = Color.red;
 		

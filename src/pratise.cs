@@ -4,11 +4,13 @@ public class pratise : MonoBehaviour
 {
 	public Texture2D TransmissionDriveTexture,TransmissionReverseTexture,TransmissionNeutralTexture;
 	public int counter;
-	float sw=Screen.width;
-	float sh=Screen.height;
+	float sw;
+	float sh;
 	// Use this for initialization
 	void Start ()
 	{
+		sw=Screen.width;
+		sh=Screen.height;
 		counter=1;
 	}
 	

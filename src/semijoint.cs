@@ -3,10 +3,12 @@ using UnityEngine;
 public class semijoint : MonoBehaviour {
 	
 	public bool checksemi;
-	private float SW = Screen.width;
-	private float SH = Screen.width;
+	private float SW;
+	private float SH;
 	// Use this for initialization
 	void Start () {
+		SW = Screen.width;
+		SH = Screen.width;
 	
 	}
 	

@@ -17,13 +17,15 @@ public class truckselection : MonoBehaviour
 	public Texture lockimage;
 	public Texture lock10,lock15;
 	public static bool blue;
-	float sw=Screen.width;
-	float sh=Screen.height;
+	float sw;
+	float sh;
 	public GUISkin myskin;
 	int sa,bp,dp;
 	// Use this for initialization
 	void Start ()
 	{
+		sw=Screen.width;
+		sh=Screen.height;
 		Time.timeScale=1;
 		showlock=false;
 		showlock10=false;

@@ -247,7 +247,10 @@ namespace UnityEngine
 			foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
 				if (!components.Any(required.type.IsInstanceOfType))
 					AddComponent(required.type);
-			var c = (Component)Activator.CreateInstance(type);
+			Screen.constructing = true;
+			Component c;
+			try { c = (Component)Activator.CreateInstance(type); }
+			finally { Screen.constructing = false; }
 			c.gameObject = this;
 			components.Add(c);
 			Engine.Added(c);
@@ -365,10 +368,19 @@ namespace UnityEngine
 		public static float deltaTime { get { return Engine.FrameTime * timeScale; } }
 	}
 
+	/// <summary>Like the engine, it refuses the size to a component's constructor and field initialisers.</summary>
 	public static class Screen
 	{
-		public static int width { get { return 1280; } }
-		public static int height { get { return 720; } }
+		internal static bool constructing;
+		public static int width { get { return Size(1280); } }
+		public static int height { get { return Size(720); } }
+
+		static int Size(int pixels)
+		{
+			if (constructing)
+				throw new InvalidOperationException("Screen size is not allowed in a MonoBehaviour constructor or field initialiser; read it in Awake or Start");
+			return pixels;
+		}
 	}
 
 	public static class Debug

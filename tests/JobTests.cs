@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 using static Scene;
 
@@ -61,6 +62,19 @@ public class JobTests
 		Assert.Equal(new[] { "spinner", "load \"level 2\"", "load 0" }, Events(lines));
 		Assert.Contains("Page 15 at 0,0,0 rotation 0 active False", lines);
 		Assert.Contains("Page 30 at 0,0,0 rotation 0 active True", lines);
+
+		// The buttons are found also where they are children of the pages.
+		Fresh("level 20=1");
+		Play("levelmanager");
+		GameObject.Find("LevelManager").GetComponent<LevelManager>().enabled = false;
+		GameObject[] pages = Engine.Objects.Where(o => o.name.StartsWith("Page ")).ToArray();
+		foreach (GameObject button in Engine.Objects.Where(o => int.TryParse(o.name, out _)).ToList())
+			button.transform.parent = pages[(int.Parse(button.name) - 1) / 15].transform;
+		foreach (GameObject o in Engine.Objects)
+			o.SetActive(true);
+		new GameObject("Paged").AddComponent<LevelManager>();
+		Engine.Frame();
+		Assert.True(Engine.Objects.Single(o => o.name == "21").GetComponent<Button>().interactable);
 	}
 
 	[Fact]
@@ -81,6 +95,15 @@ public class JobTests
 		Assert.Contains("Box 1024,432 230x180 \"5,000$\" [style 9]", lines);
 		Assert.Equal(5000, Menu.points);
 		Assert.Equal(new[] { "load \"LevelsMenu\"", "load \"MainMenu\"" }, Events(lines));
+
+		// A movement shorter than a few frames still ends on the next tractor.
+		Play("tractors");
+		Menu menu = GameObject.Find("Menu").GetComponent<Menu>();
+		menu.MOVEMENT_TIME = 0.05f;
+		Engine.Click(1150, 350);
+		for (int i = 0; i < 10; i++)
+			Engine.Frame();
+		Assert.Equal(25, menu.transform.position.x);
 	}
 
 	[Fact]
@@ -107,6 +130,11 @@ public class JobTests
 
 		float[] turned = At(Play("level", "touch 3 Began 224 400", "touch 3 Moved 400 224", Accelerate[0], "frames 100", "show truck"), "truck");
 		Assert.True(turned[0] > 0.5f && turned[3] > 5 && turned[3] < 90);
+
+		// The accelerator let go on the frame the released wheel comes back to the middle.
+		float[] lifted = At(Play("level", Accelerate[0], "touch 3 Began 224 400", "touch 3 Moved 400 300", "touch 3 Ended 400 300", "frames 4", Release[0],
+			"frames 150", "show truck"), "truck");
+		Assert.True(lifted[2] < 1);
 	}
 
 	[Fact]

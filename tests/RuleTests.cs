@@ -131,7 +131,7 @@ public class RuleTests
 		string[] lines = Play("trailer", Join(Accelerate, "frames 300", "screen", "click 600 570", "screen"));
 		Assert.Single(lines, "Box 384,128 512x512 \"\" [style 8]");
 		Assert.Contains("Button 538,547 192x64 \"OK\" [style 1]", lines);
-		Assert.Equal("level 1=1\n", Prefs);
+		Assert.Equal("", Prefs);
 		Assert.Equal(new[] { "ad Unity init YOUR_GAME_ID" }, Events(lines));
 		Assert.Equal(1, Time.timeScale);
 	}
@@ -167,7 +167,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void StartKeepsMusicOffAndNoClosesTheExitBox()
+	public void StartKeepsMusicOffAndNoOrEscapeClosesTheExitBox()
 	{
 		Fresh("MusicOn=False");
 		string[] lines = Play("start", "key Escape", "press no", "screen", "press yes");
@@ -175,6 +175,10 @@ public class RuleTests
 		Assert.Contains("ui Play", lines);
 		Assert.DoesNotContain("ui yes", lines);
 		Assert.DoesNotContain("quit", lines);
+
+		lines = Play("start", "key Escape", "key Escape", "screen");
+		Assert.Contains("ui Play", lines);
+		Assert.DoesNotContain("ui yes", lines);
 	}
 
 	[Fact]
