@@ -21,7 +21,7 @@ public class gamemaintwo : MonoBehaviour
 	void Start () 
 	{
 		SW = Screen.width;
-		SH = Screen.width;
+		SH = Screen.width; // on a landscape screen the dialog boxes are sized from the width, so they hold the buttons placed at fractions of the height
 		counter=0;
 		Time.timeScale=1;
 		gameover=false;
