@@ -239,7 +239,7 @@ public class CarUserControl : MonoBehaviour
 		{
 			
 			
-			if (TransmissionRect.Contains(Input.GetTouch(tch).position + new Vector2(0,0)))
+			if (TransmissionRect.Contains(Input.GetTouch(tch).position))
 			{
 				if(Input.GetTouch(tch).phase == TouchPhase.Began)
 				{

@@ -63,7 +63,7 @@ hp=3;
 			
 			ChangeVehileDisable=true;
 			
-			float movementFactor = (float)(currentTime / MOVEMENT_TIME);
+			float movementFactor = currentTime / MOVEMENT_TIME;
 		
 			if(movementFactor>=0.98)
 			{
