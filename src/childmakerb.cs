@@ -75,7 +75,7 @@ public class childmakerb : MonoBehaviour
 				showJointBtn = false;
 				requiredDistacne = -20f;
 
-				StartCoroutine(MyMethod());
+				StartCoroutine(EnablePhysicsAfterDelay());
 			}
 			else
 			{
@@ -84,7 +84,7 @@ public class childmakerb : MonoBehaviour
 		}	
 	}
 	
-	IEnumerator MyMethod()
+	IEnumerator EnablePhysicsAfterDelay()
 	{
 		yield return new WaitForSeconds(2f); // waits 2 seconds
 		
