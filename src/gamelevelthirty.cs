@@ -80,11 +80,11 @@ public class gamelevelthirty : MonoBehaviour
 			
 			Time.timeScale=0;
 			
-			string l= Application.loadedLevelName;
+			string levelName= Application.loadedLevelName;
 			
-			print(l);
+			print(levelName);
 			
-			PlayerPrefs.SetInt(l, 1);
+			PlayerPrefs.SetInt(levelName, 1);
 			
 			GUI.Box(new Rect(SW*0.3f,SH*0.1f,SW*0.4f,SH*0.4f), string.Empty, myskin.customStyles[10]);
 			

@@ -149,11 +149,11 @@ public class gamemaintwo : MonoBehaviour
 		{
 			Time.timeScale=0;
 			
-			string l= Application.loadedLevelName;
+			string levelName= Application.loadedLevelName;
 			
-			print(l);
+			print(levelName);
 			
-			PlayerPrefs.SetInt(l, 1);
+			PlayerPrefs.SetInt(levelName, 1);
 			
 			
 			
